@@ -1,0 +1,8 @@
+using Sunny.UI;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+	public partial class FrmMskKupiprodaiRuSetting : global::Sunny.UI.UIEditForm {
+	}
+}
