@@ -275,7 +275,7 @@ namespace Obsalin
 			this.Name = name;
 			this.LastProcess = "";
 			this.SearchKeyword = "";
-			this.Category = "" ?? "";
+			this.Category = "";
 			this.TargetLimit = 10;
 			this.IsDebug = false;
 			this.IsLoadImage = false;
