@@ -3,6 +3,6 @@ using System.Windows.Forms;
 
 namespace Obsalin
 {
-	public partial class FrmMskKupiprodaiRuSetting : global::Sunny.UI.UIEditForm {
+	public partial class FrmMskKupiprodaiRuSetting : UIEditForm {
 	}
 }
